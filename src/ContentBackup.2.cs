@@ -9,7 +9,7 @@ namespace LoveBirds
     /// Content manager that remembers every texture, font and song loaded through it, so they can
     /// be reloaded in place after the graphics device is lost.
     /// </summary>
-    public class ContentBackup : ContentManager
+    public partial class ContentBackup : ContentManager
     {
         public ContentBackup(IServiceProvider serviceProvider)
             : base(serviceProvider)

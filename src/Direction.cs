@@ -8,6 +8,7 @@ namespace LoveBirds
         Horizontal,
         Vertical,
         Inclined,
-        Custom
+        Custom,
+        Right
     }
 }
