@@ -60,7 +60,7 @@ namespace LoveBirds
             m_birdCannon4 = GameParam.BackUp.LoadTexture("Content/Cannon/11");
             // This overwrites the gestures enabled globally by the game, so Hold stops being
             // reported and DragComplete starts once a cannon initializes.
-            Microsoft.Xna.Framework.Input.Touch.TouchPanel.EnabledGestures = Microsoft.Xna.Framework.Input.Touch.GestureType.Tap | Microsoft.Xna.Framework.Input.Touch.GestureType.DoubleTap | Microsoft.Xna.Framework.Input.Touch.GestureType.HorizontalDrag | Microsoft.Xna.Framework.Input.Touch.GestureType.DragComplete;
+            Microsoft.Xna.Framework.Input.Touch.TouchPanel.EnabledGestures = Microsoft.Xna.Framework.Input.Touch.GestureType.Tap | Microsoft.Xna.Framework.Input.Touch.GestureType.DoubleTap | Microsoft.Xna.Framework.Input.Touch.GestureType.FreeDrag | Microsoft.Xna.Framework.Input.Touch.GestureType.DragComplete;
         }
 
         private void DrawLine(SpriteBatch sb,

@@ -147,6 +147,7 @@ namespace LoveBirds
                         SerializeData sd = new SerializeData();
                         m_gameData = sd.LoadData();
                         m_hitCntDict = (m_gameData.HitCount == null)?m_hitCntDict : m_gameData.HitCount;
+                        m_presentlevel = m_gameData.LevelNumber;
                         m_level = new TitleScreen();
                         m_level.GameInfo = m_gameData;
                         m_level.ContentBackUp = m_contentBackUp;

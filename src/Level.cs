@@ -1794,12 +1794,13 @@ namespace LoveBirds
                 this.m_paused2 = false;
             }
             // m_paused1 is set by Draw once the overlay is shown, so the overlay buttons respond
-            // only after at least one paused frame has been drawn.
+            // only after at least one paused frame has been drawn; resuming clears it again.
             if (this.m_paused1)
             {
                 if (touchRect.Intersects(this.m_unPauseRect))
                 {
                     this.m_paused = false;
+                    this.m_paused1 = false;
                     this.m_paused2 = true;
                 }
                 if (touchRect.Intersects(this.m_levelRect))

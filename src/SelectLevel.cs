@@ -523,7 +523,6 @@ namespace LoveBirds
                     }
                     else if (item == 4)
                     {
-                        m_starCnt=item;
                         SpriteBatch.Draw(m_hitCount4Star, m_vector13, Color.White);
                     }
                     else

@@ -14,7 +14,7 @@ namespace LoveBirds
         {
             try
             {
-                var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create);
                 var filepath = Path.Combine(folderPath, "LoveBirds.xml");
                 var serializer = new SharpSerializer();
                 serializer.Serialize(data, filepath);
@@ -30,7 +30,7 @@ namespace LoveBirds
             try
             {
                 // Must resolve the same path Save writes, or progress is never found.
-                var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify);
                 var filepath = Path.Combine(folderPath, "LoveBirds.xml");
                 var deserializer = new SharpSerializer();
                 var data = (GameData)deserializer.Deserialize(filepath);
