@@ -25,7 +25,7 @@ namespace Microsoft.Xna.Framework
         private const int BackButton = 4;
 
         private static readonly MethodInfo s_addEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) });
-        private static EventFilter s_watch;
+        private static readonly EventFilter s_watch = OnSdlEvent;
         private static IntPtr s_backJoystick;
         private static bool s_fingerDown;
         private static bool s_escapeDown;
@@ -35,7 +35,7 @@ namespace Microsoft.Xna.Framework
         /// </summary>
         public void SetContentView(GameWindow window)
         {
-            s_watch = OnSdlEvent;
+            SDL_DelEventWatch(s_watch, IntPtr.Zero);
             SDL_AddEventWatch(s_watch, IntPtr.Zero);
             s_backJoystick = SDL_JoystickOpen(SDL_JoystickAttachVirtual(GameControllerType, 6, 15, 0));
             window.KeyDown += (sender, args) =>
@@ -98,6 +98,9 @@ namespace Microsoft.Xna.Framework
 
         [DllImport(Sdl)]
         private static extern void SDL_AddEventWatch(EventFilter filter, IntPtr userData);
+
+        [DllImport(Sdl)]
+        private static extern void SDL_DelEventWatch(EventFilter filter, IntPtr userData);
 
         [DllImport(Sdl)]
         private static extern int SDL_JoystickAttachVirtual(int type, int axes, int buttons, int hats);
