@@ -191,8 +191,8 @@ namespace LoveBirds.Tests
             using (Process game = Process.Start(start))
             {
                 Thread.Sleep(5000);
-                // Play, Resume, then Back and the dialog's Ok.
-                foreach (string step in new[] { "mousemove 700 400 click 1", "mousemove 320 170 click 1", "key Escape", "mousemove 443 199 click 1" })
+                // Play, which opens the resume screen, then Back and the dialog's Ok.
+                foreach (string step in new[] { "mousemove 700 400 click 1", "key Escape", "mousemove 443 199 click 1" })
                 {
                     Process.Start("xdotool", step).WaitForExit();
                     Thread.Sleep(1500);

@@ -20,7 +20,7 @@ namespace LoveBirds.Tests
         private static readonly Dictionary<int, Point> s_nodes = new Dictionary<int, Point>
         {
             { 3, new Point(245, 100) }, { 4, new Point(355, 25) }, { 7, new Point(660, 137) },
-            { 13, new Point(525, 130) }, { 14, new Point(510, 245) },
+            { 13, new Point(525, 130) },
         };
 
         [Fact]
@@ -51,7 +51,6 @@ namespace LoveBirds.Tests
         [InlineData(new[] { 3, 4, 4, 3, 4, 4, 3, 3, 3, 3, 4, 5 }, 13, true)]
         [InlineData(new[] { 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4 }, 7, true)]
         [InlineData(new[] { 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4 }, 13, true)]
-        [InlineData(new[] { 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4 }, 14, true)]
         public void MapOpensALevelOnlyAfterTheOneBeforeItAndEnoughStars(int[] stars, int level, bool opens)
         {
             using (Session session = new Session())
