@@ -77,18 +77,17 @@ namespace Microsoft.Xna.Framework
         private static unsafe int OnSdlEvent(IntPtr userData, IntPtr sdlEvent)
         {
             uint type = *(uint*)sdlEvent;
-            if (type == MouseButtonDown || type == MouseButtonUp)
+            // Button and motion events both hold the mouse position at bytes 20 and 24.
+            byte* mouse = (byte*)sdlEvent;
+            Vector2 position = new Vector2(*(int*)(mouse + 20), *(int*)(mouse + 24));
+            if ((type == MouseButtonDown || type == MouseButtonUp) && mouse[16] == LeftButton)
             {
-                byte button = *((byte*)sdlEvent + 16);
-                if (button == LeftButton)
-                {
-                    s_fingerDown = type == MouseButtonDown;
-                    Touch(s_fingerDown ? TouchLocationState.Pressed : TouchLocationState.Released, new Vector2(*(int*)((byte*)sdlEvent + 20), *(int*)((byte*)sdlEvent + 24)));
-                }
+                s_fingerDown = type == MouseButtonDown;
+                Touch(s_fingerDown ? TouchLocationState.Pressed : TouchLocationState.Released, position);
             }
             else if (type == MouseMotion && s_fingerDown)
             {
-                Touch(TouchLocationState.Moved, new Vector2(*(int*)((byte*)sdlEvent + 20), *(int*)((byte*)sdlEvent + 24)));
+                Touch(TouchLocationState.Moved, position);
             }
             return 1;
         }
