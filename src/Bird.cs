@@ -24,7 +24,7 @@ namespace LoveBirds
         private Point m_stop;
         private float m_angle;
         private float m_distanceBetweenTwoPoints;
-        private int m_distTravelled;
+        private float m_distTravelled;
 
         public SpriteBatch SpriteBatch { get; set; }
         public GraphicsDeviceManager GraphicsManager { get; set; }
@@ -157,9 +157,8 @@ namespace LoveBirds
                          // is set up, the bird does not move.
                          GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                          GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                         // Speed is truncated to an int when counted, so a fractional speed covers
-                         // more ground than is counted. With Speed 0.5 the segment never ends.
-                         m_distTravelled += (int)GameParam.Speed;
+                         // The distance counted is the distance moved, fractional speeds included.
+                         m_distTravelled += GameParam.Speed;
                          // The segment ends one step early, so the bird snaps to the next start
                          // point before it would pass the stop point.
                          if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
@@ -201,7 +200,7 @@ namespace LoveBirds
                      {
                          GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                          GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                         m_distTravelled += (int)GameParam.Speed;
+                         m_distTravelled += GameParam.Speed;
                          if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
                          {
                              m_pathIdentified = false;
@@ -264,7 +263,7 @@ namespace LoveBirds
                  {
                      GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                      GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                     m_distTravelled += (int)GameParam.Speed;
+                     m_distTravelled += GameParam.Speed;
                      if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
                      {
                          m_pathIdentified = false;
@@ -322,7 +321,7 @@ namespace LoveBirds
                      {
                          GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                          GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                         m_distTravelled += (int)GameParam.Speed;
+                         m_distTravelled += GameParam.Speed;
                          if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
                          {
                              m_pathIdentified = false;
@@ -341,7 +340,7 @@ namespace LoveBirds
                      {
                          GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                          GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                         m_distTravelled += (int)GameParam.Speed;
+                         m_distTravelled += GameParam.Speed;
                          if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
                          {
                              m_pathIdentified = false;

@@ -24,7 +24,7 @@ namespace LoveBirds
         private Point m_stop;
         private float m_angle;
         private float m_distanceBetweenTwoPoints;
-        private int m_distTravelled;
+        private float m_distTravelled;
 
         public SpriteBatch SpriteBatch { get; set; }
         public GraphicsDeviceManager GraphicsManager { get; set; }
@@ -120,7 +120,7 @@ namespace LoveBirds
                 // steps add up instead of getting lost.
                 GameParam.m_X += GameParam.Speed * (float)Math.Cos(m_angle);
                 GameParam.m_Y += GameParam.Speed * (float)Math.Sin(m_angle);
-                m_distTravelled += (int)GameParam.Speed;
+                m_distTravelled += GameParam.Speed;
                 // The segment ends one step before the stop point, and the broom then snaps to the
                 // next start point.
                 if (m_distTravelled + GameParam.Speed > m_distanceBetweenTwoPoints)
