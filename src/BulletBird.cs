@@ -111,16 +111,16 @@ namespace LoveBirds
             }
         }
         /// <summary>
-        /// Moves the bird by 300*t along the launch angle and takes away 0.5*9.81*t² from the
-        /// vertical step. For example, with t = 1 and a rotation of 0, x gains 300 and y changes by
-        /// -4 (truncated from -4.905). ReferenceObject must be set.
+        /// Moves the bird by 300*t along the launch angle and adds 0.5*9.81*t² to the vertical
+        /// step. For example, with t = 1 and a rotation of 0, x gains 300 and y changes by 4
+        /// (truncated from 4.905). ReferenceObject must be set.
         /// </summary>
         public override void SetPosition()
         {
             GameParam.PositionX += (int)(300 * m_Time * Math.Cos(ReferenceObject.GameParam.Rotation));
-            // In screen coordinates y grows downward, so the gravity term pulls the bird up the
-            // screen unless Rotation takes that into account.
-            GameParam.PositionY += (int)(300 * m_Time * Math.Sin(ReferenceObject.GameParam.Rotation)- 0.5 * 9.81 * m_Time * m_Time);
+            // In screen coordinates y grows downward, so the gravity term is added to pull the
+            // bird down the screen.
+            GameParam.PositionY += (int)(300 * m_Time * Math.Sin(ReferenceObject.GameParam.Rotation) + 0.5 * 9.81 * m_Time * m_Time);
         }
     }
 }

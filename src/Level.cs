@@ -1761,8 +1761,8 @@ namespace LoveBirds
                 bulletBird.m_Time = bulletBird.m_Time + 0.03333333;
                 bulletBird.GameParam.PositionX = (int)(bulletBird.m_Time * Math.Cos(bulletBird.ReferenceObject.GameParam.Rotation));
                 // Projectile path: 4.905 is half of 9.81. For example, at t = 1 with the angle at
-                // 0 the height term is -4.905.
-                bulletBird.GameParam.PositionY = (int)(bulletBird.m_Time * Math.Sin(bulletBird.ReferenceObject.GameParam.Rotation) - 4.905 * bulletBird.m_Time * bulletBird.m_Time);
+                // 0 the height term is 4.905, down the screen.
+                bulletBird.GameParam.PositionY = (int)(bulletBird.m_Time * Math.Sin(bulletBird.ReferenceObject.GameParam.Rotation) + 4.905 * bulletBird.m_Time * bulletBird.m_Time);
                 var angle = Math.Atan2((double)bulletBird.GameParam.PositionY, (double)bulletBird.GameParam.PositionX);
                 bulletBird.m_Angle = (float)angle;
                 bulletBird.m_Rotate.X = ((float)bulletBird.ReferenceObject.GameParam.BUllRotate1 + -50f * (float)Math.Cos(bulletBird.ReferenceObject.GameParam.Rotation));
