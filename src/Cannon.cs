@@ -46,11 +46,8 @@ namespace LoveBirds
         public override void Initialize(ContentBackup content, float screenWidth, float screenHeight)
         {
             Content = content;
-            // The X factor receives the screen height and the Y factor the screen width, so
-            // whatever values the caller passes are swapped here before every width and height
-            // below is scaled.
-            m_scalingFactorX = screenHeight;
-            m_scalingFactorY = screenWidth;
+            m_scalingFactorX = screenWidth;
+            m_scalingFactorY = screenHeight;
             GameParam.IsObjectActive = true;
             m_objectTextureRight = GameParam.BackUp.LoadTexture(GameParam.Images[0]);
             m_birdCannon = GameParam.BackUp.LoadTexture("Content/Cannon/Head");

@@ -1650,7 +1650,7 @@ namespace LoveBirds
             this.BulletBirdList1.Add(new BulletBird(new ObjectParams { Content = this.ContentManager, Sprite = Sprite, PositionX = (int)(190 * this.m_scalingFactorX), PositionY = (int)(410 * this.m_scalingFactorY), IsRight = true, ObjectName = "GameBulletbird", Image = this.image3B, IsObjectActive = true, GraphicsDevice = this.GraphicDeviceManager, Birdtype = BirdType.Red, Direction = Direction.Horizontal, ObjectId = 4 }));
             this.BulletBirdList1.Add(new BulletBird(new ObjectParams { Content = this.ContentManager, Sprite = Sprite, PositionX = (int)(260 * this.m_scalingFactorX), PositionY = (int)(410 * this.m_scalingFactorY), IsRight = true, ObjectName = "GameBulletbird", Image = this.image2B, IsObjectActive = true, GraphicsDevice = this.GraphicDeviceManager, Birdtype = BirdType.Gold, Direction = Direction.Horizontal, ObjectId = 5 }));
 
-            this.Cannon.Initialize(Content, this.m_scalingFactorX, this.m_scalingFactorX);
+            this.Cannon.Initialize(Content, this.m_scalingFactorX, this.m_scalingFactorY);
             // Every bullet bird points at the cannon. The cannon's reference is overwritten on
             // each pass, so it ends on the last bird in the list, ObjectId 5.
             foreach (BulletBird bullBird1 in this.BulletBirdList1)
@@ -2130,7 +2130,7 @@ namespace LoveBirds
 
             foreach (Bird bird in this.Birds)
             {
-                var bounds1 = new Rectangle((int)bird.GameParam.m_X, (int)bird.GameParam.m_Y, (int)(bird.GameParam.Image[0].Width * this.m_scalingFactorX), (int)(bird.GameParam.Image[0].Height * this.m_scalingFactorX));
+                var bounds1 = new Rectangle((int)bird.GameParam.m_X, (int)bird.GameParam.m_Y, (int)(bird.GameParam.Image[0].Width * this.m_scalingFactorX), (int)(bird.GameParam.Image[0].Height * this.m_scalingFactorY));
                 // The bullet's hit box is offset by m_Rotate and shrunk to 3/4 of its width and
                 // 2/3 of its height. The integer maths is done before scaling, so a width of 80
                 // gives 60 before multiplying by the x factor.
@@ -2281,8 +2281,7 @@ namespace LoveBirds
 
                 foreach (Box box in this.Boxx)
                 {
-                    // The height is not scaled, unlike the width.
-                    var bounds6 = new Rectangle(box.GameParam.PositionX, box.GameParam.PositionY, (int)(box.TextureRight.Width * this.m_scalingFactorX), box.TextureRight.Height);
+                    var bounds6 = new Rectangle(box.GameParam.PositionX, box.GameParam.PositionY, (int)(box.TextureRight.Width * this.m_scalingFactorX), (int)(box.TextureRight.Height * this.m_scalingFactorY));
 
                     var activeBox = this.Boxx.FirstOrDefault((p) => p.GameParam.ObjectId == box.GameParam.ObjectId);
 
@@ -2330,7 +2329,7 @@ namespace LoveBirds
 
                 foreach (Monster singlefrog in this.Monsters)
                 {
-                    var bounds18 = new Rectangle((int)(singlefrog.GameParam.PositionX), (int)(singlefrog.GameParam.PositionY), (int)(singlefrog.GameParam.Image[0].Width * this.m_scalingFactorX), singlefrog.GameParam.Image[0].Height);
+                    var bounds18 = new Rectangle((int)(singlefrog.GameParam.PositionX), (int)(singlefrog.GameParam.PositionY), (int)(singlefrog.GameParam.Image[0].Width * this.m_scalingFactorX), (int)(singlefrog.GameParam.Image[0].Height * this.m_scalingFactorY));
                     var activeMonster = this.Monsters.FirstOrDefault((n) => n.GameParam.ObjectId == singlefrog.GameParam.ObjectId);
 
                     if (bounds2.Intersects(bounds18) && activeMonster.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)

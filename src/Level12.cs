@@ -148,7 +148,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(650 * m_scalingFactorX),
-                PositionY = (int)(120 * m_scalingFactorX),
+                PositionY = (int)(120 * m_scalingFactorY),
                 Sprite = sprite,
 
                 Images = new string[] { "Content/Ballons/bl3" },
@@ -168,7 +168,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(250 * m_scalingFactorX),
-                PositionY = (int)(120 * m_scalingFactorX),
+                PositionY = (int)(120 * m_scalingFactorY),
                 Sprite = sprite,
 
                 Images = new string[] { "Content/Ballons/bl1" },
@@ -190,7 +190,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(300 * m_scalingFactorX),
-                PositionY = (int)(50 * m_scalingFactorX),
+                PositionY = (int)(50 * m_scalingFactorY),
                 Sprite = sprite,
 
                 Images = new string[] { "Content/Ballons/bl2" },
@@ -213,7 +213,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(50 * m_scalingFactorX),
-                PositionY = (int)(30 * m_scalingFactorX),
+                PositionY = (int)(30 * m_scalingFactorY),
                 Sprite = sprite,
 
                 Images = new string[] { "Content/Ballons/bl3" },

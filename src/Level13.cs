@@ -152,7 +152,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(540 * m_scalingFactorX),
-                PositionY = (int)(260 * m_scalingFactorX),
+                PositionY = (int)(260 * m_scalingFactorY),
                 Sprite=sprite,
                 Images = new string[] { "Content/Fruits/Fruit" },
                 IsRight = true,
@@ -173,7 +173,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(150 * m_scalingFactorX),
-                PositionY = (int)(150 * m_scalingFactorX),
+                PositionY = (int)(150 * m_scalingFactorY),
                 Sprite = sprite,
                 Images = new string[] { "Content/Ballons/frt" },
                 IsRight = true,
@@ -192,7 +192,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(750 * m_scalingFactorX),
-                PositionY = (int)(220 * m_scalingFactorX),
+                PositionY = (int)(220 * m_scalingFactorY),
                 Sprite = sprite,
                 Images = new string[] { "Content/Fruits/Fruit" },
                 IsRight = true,
@@ -211,7 +211,7 @@ namespace LoveBirds
 
                 Content = ContentManager,
                 PositionX = (int)(620 * m_scalingFactorX),
-                PositionY = (int)(120 * m_scalingFactorX),
+                PositionY = (int)(120 * m_scalingFactorY),
                 Sprite = sprite,
                 Images = new string[] { "Content/Fruits/Fruit" },
                 IsRight = true,

@@ -132,14 +132,11 @@ namespace LoveBirds
             Birds.Add(m_Bird2);
             Birds.Add(m_Bird1);
 
-            // The monster's Y is scaled with m_scalingFactorX, not with m_scalingFactorY. On a
-            // screen where the two factors differ, its height will not follow the birds. For
-            // example, with an X factor of 2 and a Y factor of 1, it lands at 600 instead of 300.
             Monsters.Add(new Monster(new ObjectParams
             {
                 Content = ContentManager,
                 PositionX = (int)(600 * m_scalingFactorX),
-                PositionY =(int)(300 * m_scalingFactorX),
+                PositionY =(int)(300 * m_scalingFactorY),
                 Sprite = sprite,
                 Image = m_monsterimage,
                 IsRight = true,
@@ -155,7 +152,7 @@ namespace LoveBirds
             {
                 Content = ContentManager,
                 PositionX = (int)(450 * m_scalingFactorX),
-                PositionY = (int)(0 * m_scalingFactorX),
+                PositionY = (int)(0 * m_scalingFactorY),
                 Sprite = sprite,
                 Image = m_monsterimage,
                 IsRight = true,
