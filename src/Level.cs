@@ -1923,7 +1923,7 @@ namespace LoveBirds
                         {
                             birds.MoveObject(SpriteBatch);
                         }
-                        if (birds.GameParam.ObjectId <= this.m_activeBirdnum1)
+                        else if (birds.GameParam.ObjectId <= this.m_activeBirdnum1)
                         {
                             birds.MoveObject(SpriteBatch);
                         }
