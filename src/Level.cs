@@ -2017,23 +2017,23 @@ namespace LoveBirds
                     switch (this.m_bulBirdType)
                     {
                         case BirdType.Blue:
-                            SpriteBatch.Draw(image[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.imageL[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.imageL[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
+                            SpriteBatch.Draw(imageL[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.imageL[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.imageL[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
                             break;
 
                         case BirdType.Yellow:
-                            SpriteBatch.Draw(image1[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image1L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image1L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
+                            SpriteBatch.Draw(image1L[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image1L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image1L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
                             break;
 
                         case BirdType.Green:
-                            SpriteBatch.Draw(image3[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image3L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image3L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
+                            SpriteBatch.Draw(image3L[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image3L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image3L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
                             break;
 
                         case BirdType.Red:
-                            SpriteBatch.Draw(image4[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image4L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image4L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
+                            SpriteBatch.Draw(image4L[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image4L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image4L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
                             break;
 
                         case BirdType.Gold:
-                            SpriteBatch.Draw(image2[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image2L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image2L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
+                            SpriteBatch.Draw(image2L[this.m_selectedframe], new Rectangle { X = (int)this.m_love.X, Y = (int)this.m_love.Y, Width = (int)(this.image2L[this.m_selectedframe].Width * this.m_scalingFactorX), Height = (int)(this.image2L[this.m_selectedframe].Height * this.m_scalingFactorY) }, Color.White);
                             break;
                     }
                     this.m_love.X = this.m_love.X - 4;                    
@@ -2135,9 +2135,8 @@ namespace LoveBirds
                 // 2/3 of its height. The integer maths is done before scaling, so a width of 80
                 // gives 60 before multiplying by the x factor.
                 var bounds2 = new Rectangle(this.m_currentBulletBird.GameParam.PositionX + (int)this.m_currentBulletBird.m_Rotate.X, (this.m_currentBulletBird.GameParam.PositionY + (int)this.m_currentBulletBird.m_Rotate.Y), (int)(this.m_currentBulletBird.GameParam.Image[0].Width * 3 / 4 * this.m_scalingFactorX), (int)(this.m_currentBulletBird.GameParam.Image[0].Height * 2 / 3 * this.m_scalingFactorY));
-                // The activity check uses the first bird of the same colour, not necessarily the
-                // one hit. Birds sharing a colour therefore share that check.
-                var hitBird = this.Birds.FirstOrDefault((Bird h) => h.GameParam.Birdtype == bird.GameParam.Birdtype);
+                // The activity check and the match use the bird whose bounds were hit.
+                var hitBird = bird;
 
                 // code to check whether bullet bird hitting bird or not
                 if (bounds2.Intersects(bounds1) && hitBird.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
