@@ -1826,9 +1826,9 @@ namespace LoveBirds
         {
             if (this.EnableSounds)
             {
-                // Restarts the music only when it has stopped at position zero. This also covers
-                // the return after a one-shot effect has finished.
-                if (!m_enablelevelfree || !m_fail)
+                // Outside the end countdown, restarts the music only when it has stopped at
+                // position zero. This also covers the return after a one-shot effect has finished.
+                if (!m_enablelevelfree && !m_fail)
                 {
                     if (MediaPlayer.State != MediaState.Playing)
                     {
