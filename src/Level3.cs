@@ -52,7 +52,7 @@ namespace LoveBirds
                 Direction = Direction.Vertical,
                 Birdtype = BirdType.Green,
                 HitScore = 500,
-                ObjectId = 2,
+                ObjectId = 5,
                 Speed = 2f,
                 BackUp = content
             });
