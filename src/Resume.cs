@@ -42,9 +42,9 @@ namespace LoveBirds
                 RaiseStartEvent(60);
             }
 
-            // For taps the start event can fire twice: once from the rectangle test above and
-            // again from the bounds test here.
-            if (gestures.GestureType == GestureType.Tap)
+            // A tap that the rectangle test above has already taken is not tested again here, so
+            // the start event fires once.
+            else if (gestures.GestureType == GestureType.Tap)
             {
                 m_x = (int)gestures.Position.X;
                 m_y = (int)gestures.Position.Y;
