@@ -216,9 +216,8 @@ namespace LoveBirds
                 SpriteBatch.Draw(m_text42, new Rectangle((int)(295 * m_scalingFactorX), (int)(192 * m_scalingFactorY), (int)((m_text42.Width - 20) * m_scalingFactorX), (int)((m_text42.Height - 5) * m_scalingFactorY)),
                 Color.White);
             }
-            // Any total above 21 hides both overlays, so the level 12 message is cleared whenever
-            // the total is 22 to 42 as well.
-            if (m_totalHitCnt > 21 || m_totalHitCnt > 42)
+            // A total above 42 hides both overlays; from 22 to 42 the level 12 message stays.
+            if (m_totalHitCnt > 42)
             {
                 m_stop1 = false;
                 m_stop = false;
