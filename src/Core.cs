@@ -63,7 +63,6 @@ namespace LoveBirds
                 m_contentBackUp = new ContentBackup(Services);
                 m_level = null;
                 m_spriteBatch = new SpriteBatch(GraphicsDevice);
-                base.Initialize();
             }
             catch (Exception e)
             {
@@ -169,6 +168,8 @@ namespace LoveBirds
             }
             catch (Exception e)
             {
+                // A screen that fails to draw still ends the batch, so the next frame can begin.
+                m_spriteBatch.End();
 #if DEBUG
                 System.Diagnostics.Debug.WriteLine(e);
 #endif
@@ -237,7 +238,8 @@ namespace LoveBirds
                             m_level = new Level15();
                             break;
                         default:
-                            break;
+                            // There is no such level: the screen shown stays as it is.
+                            return;
                     }
                 }
                 if (m_level != null)
@@ -364,6 +366,7 @@ namespace LoveBirds
             m_gameData = sd.LoadData();
             if (m_hitCntDict.ContainsKey(m_currentlevel))
             {
+                this.m_hitCount -= m_hitCntDict[m_currentlevel];
                 m_hitCntDict.Remove(m_currentlevel);
                 m_hitCntDict.Add(m_currentlevel,m_hitCount);
                 this.m_hitCount += m_hitCount;
