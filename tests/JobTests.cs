@@ -90,6 +90,23 @@ namespace LoveBirds.Tests
                 session.Tap(320, 260);
                 Assert.IsType<SelectLevel>(session.Screen);
             }
+            // One tap starts the level once, and a saved level past the last leaves the resume
+            // screen as it was, with one handler for its start event.
+            using (Session session = new Session(new GameData { LevelNumber = 1 }))
+            {
+                session.Tap(700, 400);
+                session.Tap(320, 170);
+                Assert.IsType<Level1>(session.Screen);
+                Assert.Equal(1, Session.Get<int>(session.Game, "m_cnt"));
+            }
+            using (Session session = new Session(new GameData { LevelNumber = 16 }))
+            {
+                session.Tap(700, 400);
+                Resume resume = Assert.IsType<Resume>(session.Screen);
+                session.Tap(320, 170);
+                Assert.Same(resume, session.Screen);
+                Assert.Single(Session.Get<Delegate>(resume, "v").GetInvocationList());
+            }
         }
 
         [Fact]

@@ -73,6 +73,95 @@ namespace LoveBirds.Tests
             }
         }
 
+        [Theory]
+        [InlineData(30, false)]
+        [InlineData(43, true)]
+        public void LevelTwelveLeadsOnOnlyAboveFortyTwoStarsAndElseShowsWhy(int stars, bool opens)
+        {
+            using (Session session = new Session())
+            {
+                SpriteBatch sprite = Session.Get<SpriteBatch>(session.Game, "m_spriteBatch");
+                SuccessScreen screen = new SuccessScreen(3, new Dictionary<int, int> { { 1, stars } });
+                screen.Initialize(sprite, Session.Get<ContentBackup>(session.Game, "m_contentBackUp"), Session.Get<GraphicsDeviceManager>(session.Game, "m_graphics"), 1, 1, 12);
+                List<int> next = new List<int>();
+                screen.EndLevelEvent += next.Add;
+                screen.Update(new GestureSample(GestureType.Tap, TimeSpan.Zero, new Vector2(520, 280), Vector2.Zero, Vector2.Zero, Vector2.Zero));
+                sprite.Begin();
+                screen.Draw(sprite);
+                sprite.End();
+                Assert.Equal(opens ? new[] { 12 } : new int[0], next);
+                Assert.Equal(!opens, Session.Get<bool>(screen, "m_stop1"));
+            }
+        }
+
+        [Fact]
+        public void ASpaceLevelMovesEachShownBirdOnceAFrame()
+        {
+            using (Session session = new Session())
+            {
+                typeof(Core).GetMethod("HandleStartEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session.Game, new object[] { 6 });
+                Level6 level = Assert.IsType<Level6>(session.Screen);
+                session.Shoot(250);
+                Bird first = level.Birds.Find((bird) => bird.GameParam.ObjectId == 19);
+                int frames = Session.Get<int>(first, "m_frames");
+                session.Frames(10);
+                Assert.Equal(frames + 10, Session.Get<int>(first, "m_frames"));
+            }
+        }
+
+        [Fact]
+        public void FractionalSpeedsKeepToThePathAndAFiredBirdFalls()
+        {
+            Bird bird = new Bird(new ObjectParams { Direction = Direction.Vertical, Speed = 0.5f });
+            BroomStick broom = new BroomStick(new ObjectParams { Speed = 0.5f });
+            foreach (List<Point> path in new[] { bird.Path, broom.BroomPath })
+            {
+                path.Add(new Point(100, 100));
+                path.Add(new Point(110, 100));
+            }
+            for (int step = 0; step < 100; step++)
+            {
+                bird.SetPosition();
+                broom.SetPosition();
+            }
+            Assert.InRange(bird.GameParam.m_X, 100, 110);
+            Assert.InRange(broom.GameParam.m_X, 100, 110);
+
+            BulletBird fired = new BulletBird(new ObjectParams { PositionY = 100 });
+            fired.ReferenceObject = new GameObject(new ObjectParams());
+            fired.m_Time = 1;
+            fired.SetPosition();
+            Assert.True(fired.GameParam.PositionY > 100);
+        }
+
+        [Fact]
+        public void HeightsFollowTheVerticalScale()
+        {
+            using (Session session = new Session())
+            {
+                Level15 level = new Level15();
+                level.Initialize(Session.Get<SpriteBatch>(session.Game, "m_spriteBatch"), Session.Get<ContentBackup>(session.Game, "m_contentBackUp"), Session.Get<GraphicsDeviceManager>(session.Game, "m_graphics"), 1, 0.5f, 15);
+                Assert.Equal(0.5f, level.Cannon.m_scalingFactorY);
+                Assert.Equal(150, level.Monsters[0].GameParam.PositionY);
+            }
+        }
+
+        [Fact]
+        public void AScreenThatFailsToDrawLeavesTheNextFrameFreeToDraw()
+        {
+            using (Session session = new Session())
+            {
+                FieldInfo screen = typeof(Core).GetField("m_level", BindingFlags.Instance | BindingFlags.NonPublic);
+                object title = screen.GetValue(session.Game);
+                screen.SetValue(session.Game, new Resume());
+                session.Frames(1);
+                screen.SetValue(session.Game, title);
+                SpriteBatch sprite = Session.Get<SpriteBatch>(session.Game, "m_spriteBatch");
+                sprite.Begin();
+                sprite.End();
+            }
+        }
+
         [Fact]
         public void EveryLevelInitializesAndDraws()
         {
