@@ -1631,7 +1631,8 @@ namespace LoveBirds
             //Sound Loading
             this.m_hitSound = Content.LoadSong("Content/hit1");
             // Background music and the one-shot effects share the single MediaPlayer. Playing an
-            // effect stops the music, and Draw restarts the music afterwards.
+            // effect stops the music, and Draw restarts the music afterwards, except during the
+            // level's end countdown.
             this.m_bg = Content.LoadSong("Content/bg");
             this.m_dragSound = Content.LoadSong("Content/drag");
 
