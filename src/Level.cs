@@ -23,37 +23,37 @@ namespace LoveBirds
         /// <summary>
         /// EndLevel event of type EndLevel
         /// </summary>
-        private EndLevel m;
+        private EndLevel m_endLevelEvent;
 
         /// <summary>
         /// Success event of type Success
         /// </summary>
-        private Success o;
+        private Success m_successEvent;
 
         /// <summary>
         /// Failure event of type Failure
         /// </summary>
-        private Failure s;
+        private Failure m_failureEvent;
 
         /// <summary>
         /// StageLevel event of type StageLevel
         /// </summary>
-        private Levels t;
+        private Levels m_stageLevelEvent;
 
         /// <summary>
         /// Retry event of type Retry
         /// </summary>
-        private Retry u;
+        private Retry m_retryEvent;
 
         /// <summary>
         /// Start event of type Start
         /// </summary>
-        private Start v;
+        private Start m_startEvent;
 
         /// <summary>
         /// SoundStatus event of type SoundStatus
         /// </summary>
-        private SoundStatus w;
+        private SoundStatus m_soundStatusEvent;
 
         /// <summary>
         /// font used in game
@@ -1188,31 +1188,31 @@ namespace LoveBirds
             {
                 // Delegate.Combine returns a new delegate and leaves the existing one unchanged,
                 // so a reader that copied the old value still sees a complete list.
-                EndLevel man;
-                EndLevel man2 = this.m;
+                EndLevel expected;
+                EndLevel current = this.m_endLevelEvent;
                 do
                 {
-                    man = man2;
-                    EndLevel value2 = (EndLevel)Delegate.Combine(man, value);
-                    // The swap succeeds only when the field still equals man. On success the
-                    // returned value equals man and the loop ends.
-                    man2 = Interlocked.CompareExchange<EndLevel>(ref this.m, value2, man);
+                    expected = current;
+                    EndLevel updated = (EndLevel)Delegate.Combine(expected, value);
+                    // The swap succeeds only when the field still equals expected. On success the
+                    // returned value equals expected and the loop ends.
+                    current = Interlocked.CompareExchange<EndLevel>(ref this.m_endLevelEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Removes a handler with the same retry loop as add. Removing a handler that was never
             // added leaves the delegate as it was, so the swap succeeds at once.
             remove
             {
-                EndLevel man;
-                EndLevel man2 = this.m;
+                EndLevel expected;
+                EndLevel current = this.m_endLevelEvent;
                 do
                 {
-                    man = man2;
-                    EndLevel value2 = (EndLevel)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<EndLevel>(ref this.m, value2, man);
+                    expected = current;
+                    EndLevel updated = (EndLevel)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<EndLevel>(ref this.m_endLevelEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1225,28 +1225,28 @@ namespace LoveBirds
             // read and the swap.
             add
             {
-                Success man;
-                Success man2 = this.o;
+                Success expected;
+                Success current = this.m_successEvent;
                 do
                 {
-                    man = man2;
-                    Success value2 = (Success)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<Success>(ref this.o, value2, man);
+                    expected = current;
+                    Success updated = (Success)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Success>(ref this.m_successEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                Success man;
-                Success man2 = this.o;
+                Success expected;
+                Success current = this.m_successEvent;
                 do
                 {
-                    man = man2;
-                    Success value2 = (Success)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<Success>(ref this.o, value2, man);
+                    expected = current;
+                    Success updated = (Success)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Success>(ref this.m_successEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1258,28 +1258,28 @@ namespace LoveBirds
             // Lock-free add with the same compare-and-swap retry.
             add
             {
-                Failure man;
-                Failure man2 = this.s;
+                Failure expected;
+                Failure current = this.m_failureEvent;
                 do
                 {
-                    man = man2;
-                    Failure value2 = (Failure)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<Failure>(ref this.s, value2, man);
+                    expected = current;
+                    Failure updated = (Failure)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Failure>(ref this.m_failureEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                Failure man;
-                Failure man2 = this.s;
+                Failure expected;
+                Failure current = this.m_failureEvent;
                 do
                 {
-                    man = man2;
-                    Failure value2 = (Failure)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<Failure>(ref this.s, value2, man);
+                    expected = current;
+                    Failure updated = (Failure)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Failure>(ref this.m_failureEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1291,28 +1291,28 @@ namespace LoveBirds
             // Lock-free add with the same compare-and-swap retry.
             add
             {
-                Levels man;
-                Levels man2 = this.t;
+                Levels expected;
+                Levels current = this.m_stageLevelEvent;
                 do
                 {
-                    man = man2;
-                    Levels value2 = (Levels)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<Levels>(ref this.t, value2, man);
+                    expected = current;
+                    Levels updated = (Levels)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Levels>(ref this.m_stageLevelEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                Levels man;
-                Levels man2 = this.t;
+                Levels expected;
+                Levels current = this.m_stageLevelEvent;
                 do
                 {
-                    man = man2;
-                    Levels value2 = (Levels)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<Levels>(ref this.t, value2, man);
+                    expected = current;
+                    Levels updated = (Levels)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Levels>(ref this.m_stageLevelEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1324,28 +1324,28 @@ namespace LoveBirds
             // Lock-free add with the same compare-and-swap retry.
             add
             {
-                Retry man;
-                Retry man2 = this.u;
+                Retry expected;
+                Retry current = this.m_retryEvent;
                 do
                 {
-                    man = man2;
-                    Retry value2 = (Retry)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<Retry>(ref this.u, value2, man);
+                    expected = current;
+                    Retry updated = (Retry)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Retry>(ref this.m_retryEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                Retry man;
-                Retry man2 = this.u;
+                Retry expected;
+                Retry current = this.m_retryEvent;
                 do
                 {
-                    man = man2;
-                    Retry value2 = (Retry)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<Retry>(ref this.u, value2, man);
+                    expected = current;
+                    Retry updated = (Retry)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Retry>(ref this.m_retryEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1357,28 +1357,28 @@ namespace LoveBirds
             // Lock-free add with the same compare-and-swap retry.
             add
             {
-                Start man;
-                Start man2 = this.v;
+                Start expected;
+                Start current = this.m_startEvent;
                 do
                 {
-                    man = man2;
-                    Start value2 = (Start)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<Start>(ref this.v, value2, man);
+                    expected = current;
+                    Start updated = (Start)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Start>(ref this.m_startEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                Start man;
-                Start man2 = this.v;
+                Start expected;
+                Start current = this.m_startEvent;
                 do
                 {
-                    man = man2;
-                    Start value2 = (Start)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<Start>(ref this.v, value2, man);
+                    expected = current;
+                    Start updated = (Start)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Start>(ref this.m_startEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -1390,28 +1390,28 @@ namespace LoveBirds
             // Lock-free add with the same compare-and-swap retry.
             add
             {
-                SoundStatus man;
-                SoundStatus man2 = this.w;
+                SoundStatus expected;
+                SoundStatus current = this.m_soundStatusEvent;
                 do
                 {
-                    man = man2;
-                    SoundStatus value2 = (SoundStatus)Delegate.Combine(man, value);
-                    man2 = Interlocked.CompareExchange<SoundStatus>(ref this.w, value2, man);
+                    expected = current;
+                    SoundStatus updated = (SoundStatus)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<SoundStatus>(ref this.m_soundStatusEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
             // Lock-free remove with the same compare-and-swap retry.
             remove
             {
-                SoundStatus man;
-                SoundStatus man2 = this.w;
+                SoundStatus expected;
+                SoundStatus current = this.m_soundStatusEvent;
                 do
                 {
-                    man = man2;
-                    SoundStatus value2 = (SoundStatus)Delegate.Remove(man, value);
-                    man2 = Interlocked.CompareExchange<SoundStatus>(ref this.w, value2, man);
+                    expected = current;
+                    SoundStatus updated = (SoundStatus)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<SoundStatus>(ref this.m_soundStatusEvent, updated, expected);
                 }
-                while ((man2 != man));
+                while (current != expected);
             }
         }
 
@@ -2498,7 +2498,7 @@ namespace LoveBirds
         {
             // Copying the field first means a handler removed on another thread cannot set it to
             // null between the check and the call.
-            EndLevel endLevelEvent = this.m;
+            EndLevel endLevelEvent = this.m_endLevelEvent;
             if (endLevelEvent != null)
             {
                 endLevelEvent(level);
@@ -2512,7 +2512,7 @@ namespace LoveBirds
         protected void RaiseFailureEvent(int level)
         {
             // Same local copy as above. The handler receives the stored level number.
-            Failure failureEvent = this.s;
+            Failure failureEvent = this.m_failureEvent;
             if (failureEvent != null)
             {
                 failureEvent(this.m_levelNumber);
@@ -2527,7 +2527,7 @@ namespace LoveBirds
         protected void RaiseSuccessEvent(int level, int hitcnt)
         {
             // Local copy before the null check, as above.
-            Success successEvent = this.o;
+            Success successEvent = this.m_successEvent;
             if (successEvent != null)
             {
                 successEvent(level, hitcnt);
@@ -2541,7 +2541,7 @@ namespace LoveBirds
         protected void RaiseLevelEvent(int levelNumber)
         {
             // Local copy before the null check, as above.
-            Levels stageLevelEvent = this.t;
+            Levels stageLevelEvent = this.m_stageLevelEvent;
             if (stageLevelEvent != null)
             {
                 stageLevelEvent(levelNumber);
@@ -2555,7 +2555,7 @@ namespace LoveBirds
         protected void RaiseRetryEvent(int level)
         {
             // Local copy before the null check, as above.
-            Retry retryEvent = this.u;
+            Retry retryEvent = this.m_retryEvent;
             if (retryEvent != null)
             {
                 retryEvent(level);
@@ -2569,7 +2569,7 @@ namespace LoveBirds
         protected void RaiseStartEvent(int level)
         {
             // Local copy before the null check, as above.
-            Start startEvent = this.v;
+            Start startEvent = this.m_startEvent;
             if (startEvent != null)
             {
                 startEvent(level);
@@ -2583,7 +2583,7 @@ namespace LoveBirds
         protected void RaiseSoundOnOffEvent(bool status)
         {
             // Local copy before the null check, as above.
-            SoundStatus soundStatusEvent = this.w;
+            SoundStatus soundStatusEvent = this.m_soundStatusEvent;
             if (soundStatusEvent != null)
             {
                 soundStatusEvent(status);

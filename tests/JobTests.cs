@@ -105,7 +105,7 @@ namespace LoveBirds.Tests
                 Resume resume = Assert.IsType<Resume>(session.Screen);
                 session.Tap(320, 170);
                 Assert.Same(resume, session.Screen);
-                Assert.Single(Session.Get<Delegate>(resume, "v").GetInvocationList());
+                Assert.Single(Session.Get<Delegate>(resume, "m_startEvent").GetInvocationList());
             }
         }
 
