@@ -167,10 +167,10 @@ namespace LoveBirds
             if (GameParam.ObjectName == "GameCannon")
             {
                 DrawLine(spriteBatch, new Vector2(GameParam.PositionX, GameParam.PositionY), new Vector2(X2CalculatedFromAngle, Y2CalculatedFromAngle), Color.White);
-                // The end point is copied into shared parameters, Y into BUllRotate and X into
-                // BUllRotate1.
-                GameParam.BUllRotate = Y2CalculatedFromAngle;
-                GameParam.BUllRotate1 = X2CalculatedFromAngle;
+                // The barrel's end point is copied into the shared parameters, where the fired bird
+                // starts from it.
+                GameParam.BarrelEndY = Y2CalculatedFromAngle;
+                GameParam.BarrelEndX = X2CalculatedFromAngle;
             }
             if (GameParam.ObjectId == (int)ObjectEnum.YellowBird)
             {

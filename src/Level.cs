@@ -1580,7 +1580,7 @@ namespace LoveBirds
 
             // The cannon body is drawn separately from the barrel. It is placed at layout point
             // (50, 335), behind the barrel's pivot.
-            this.m_tank = new Cannon(new ObjectParams { Content = this.ContentManager, Sprite = Sprite, PositionX = (int)(50 * this.m_scalingFactorX), PositionY = (int)(335 * this.m_scalingFactorY), Images = new string[1] { "Content/Images/Cannonbody" }, IsRight = true, ObjectName = "GameTanker", IsObjectActive = true, GraphicsDevice = this.GraphicDeviceManager, Direction = Direction.Horizontal, ObjectId = 15, BackUp = Content });
+            this.m_tank = new Cannon(new ObjectParams { Content = this.ContentManager, Sprite = Sprite, PositionX = (int)(50 * this.m_scalingFactorX), PositionY = (int)(335 * this.m_scalingFactorY), Images = new string[1] { "Content/Images/Cannonbody" }, IsRight = true, ObjectName = "GameTanker", IsObjectActive = true, GraphicsDevice = this.GraphicDeviceManager, Direction = Direction.Horizontal, ObjectId = (int)ObjectEnum.YellowBird, BackUp = Content });
             this.m_font = Content.LoadFont("Content/spriteFont1");
             this.m_ipaused = Content.LoadTexture("Content/pas3");
             this.m_pausebotton = Content.LoadTexture("Content/pasbutton");
@@ -1714,7 +1714,7 @@ namespace LoveBirds
                     // For example, with the pivot at (115, 345) and a touch at y 245, atan2(100,
                     // 115) is about 0.72 rad, or 41 degrees. The horizontal argument is the
                     // pivot's x, not the touch x.
-                    this.Cannon.angle = (float)Math.Atan2((double)(-this.Cannon.m_locationVector.Y + this.Cannon.GameParam.PositionY), (double)this.Cannon.GameParam.PositionX);
+                    this.Cannon.angle = (float)Math.Atan2(-this.Cannon.m_locationVector.Y + this.Cannon.GameParam.PositionY, this.Cannon.GameParam.PositionX);
                     // This decrements on every drag sample, not once per shot.
                     this.m_baseBullBirdCount--;
                 }
@@ -1764,10 +1764,9 @@ namespace LoveBirds
                 // Projectile path: 4.905 is half of 9.81. For example, at t = 1 with the angle at
                 // 0 the height term is 4.905, down the screen.
                 bulletBird.GameParam.PositionY = (int)(bulletBird.m_Time * Math.Sin(bulletBird.ReferenceObject.GameParam.Rotation) + 4.905 * bulletBird.m_Time * bulletBird.m_Time);
-                var angle = Math.Atan2((double)bulletBird.GameParam.PositionY, (double)bulletBird.GameParam.PositionX);
-                bulletBird.m_Angle = (float)angle;
-                bulletBird.m_Rotate.X = ((float)bulletBird.ReferenceObject.GameParam.BUllRotate1 + -50f * (float)Math.Cos(bulletBird.ReferenceObject.GameParam.Rotation));
-                bulletBird.m_Rotate.Y = ((float)bulletBird.ReferenceObject.GameParam.BUllRotate + -50f * (float)Math.Sin(bulletBird.ReferenceObject.GameParam.Rotation));
+                bulletBird.m_Angle = (float)Math.Atan2(bulletBird.GameParam.PositionY, bulletBird.GameParam.PositionX);
+                bulletBird.m_Rotate.X = bulletBird.ReferenceObject.GameParam.BarrelEndX - 50f * (float)Math.Cos(bulletBird.ReferenceObject.GameParam.Rotation);
+                bulletBird.m_Rotate.Y = bulletBird.ReferenceObject.GameParam.BarrelEndY - 50f * (float)Math.Sin(bulletBird.ReferenceObject.GameParam.Rotation);
                 this.Cannon.ReferenceObject.DragComplete = false;
                 // Marks the bird as released. The miss test in EvaluateHit needs m_birdRelease to
                 // retire a bird that flies off screen.
@@ -2136,11 +2135,9 @@ namespace LoveBirds
                 // 2/3 of its height. The integer maths is done before scaling, so a width of 80
                 // gives 60 before multiplying by the x factor.
                 var bounds2 = new Rectangle(this.m_currentBulletBird.GameParam.PositionX + (int)this.m_currentBulletBird.m_Rotate.X, (this.m_currentBulletBird.GameParam.PositionY + (int)this.m_currentBulletBird.m_Rotate.Y), (int)(this.m_currentBulletBird.GameParam.Image[0].Width * 3 / 4 * this.m_scalingFactorX), (int)(this.m_currentBulletBird.GameParam.Image[0].Height * 2 / 3 * this.m_scalingFactorY));
-                // The activity check and the match use the bird whose bounds were hit.
-                var hitBird = bird;
 
                 // code to check whether bullet bird hitting bird or not
-                if (bounds2.Intersects(bounds1) && hitBird.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
+                if (bounds2.Intersects(bounds1) && bird.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                 {
                     this.Cannon.m_drag = true;
                     this.m_hit = true;
@@ -2150,7 +2147,7 @@ namespace LoveBirds
                     // back with wings.
                     if (this.m_hit)
                     {
-                        if (hitBird.GameParam.Birdtype == this.m_currentBulletBird.GameParam.Birdtype)
+                        if (bird.GameParam.Birdtype == this.m_currentBulletBird.GameParam.Birdtype)
                         {
                             if (this.EnableSounds)
                             {
@@ -2169,7 +2166,7 @@ namespace LoveBirds
                             this.m_birdFlyVector.Y = (int)bird.GameParam.m_Y;
                             // Both birds are deactivated so the same pair cannot score twice.
                             this.m_currentBulletBird.GameParam.IsObjectActive = false;
-                            hitBird.GameParam.IsObjectActive = false;
+                            bird.GameParam.IsObjectActive = false;
                             this.love = true;
                             this.m_birdType = bird.GameParam.Birdtype;
                             this.m_bulBirdType = this.m_currentBulletBird.GameParam.Birdtype;
@@ -2195,8 +2192,8 @@ namespace LoveBirds
                         {
                             this.m_sparkVector.X = this.m_reverse.X = this.m_currentBulletBird.GameParam.PositionX;
                             this.m_sparkVector.Y = this.m_reverse.Y = this.m_currentBulletBird.GameParam.PositionY;
-                            this.m_wingVector.X = hitBird.GameParam.m_X;
-                            this.m_wingVector.Y = hitBird.GameParam.m_Y;
+                            this.m_wingVector.X = bird.GameParam.m_X;
+                            this.m_wingVector.Y = bird.GameParam.m_Y;
                             this.m_check1 = true;
                             this.m_birdHitFrame++;
                             this.wings = true;
@@ -2305,7 +2302,7 @@ namespace LoveBirds
 
                 foreach (Fruit fr in this.Fruits)
                 {
-                    var bounds8 = new Rectangle((int)(fr.GameParam.PositionX), (int)(fr.GameParam.PositionY), (int)(fr.TextureRight.Width * this.m_scalingFactorX), (int)(fr.TextureRight.Height * this.m_scalingFactorY));
+                    var bounds8 = new Rectangle(fr.GameParam.PositionX, fr.GameParam.PositionY, (int)(fr.TextureRight.Width * this.m_scalingFactorX), (int)(fr.TextureRight.Height * this.m_scalingFactorY));
 
                     var activeFruit = this.Fruits.FirstOrDefault((p) => p.GameParam.ObjectId == fr.GameParam.ObjectId);
 
@@ -2327,10 +2324,10 @@ namespace LoveBirds
                     }
                 }
 
-                foreach (Monster singlefrog in this.Monsters)
+                foreach (Monster singleMonster in this.Monsters)
                 {
-                    var bounds18 = new Rectangle((int)(singlefrog.GameParam.PositionX), (int)(singlefrog.GameParam.PositionY), (int)(singlefrog.GameParam.Image[0].Width * this.m_scalingFactorX), (int)(singlefrog.GameParam.Image[0].Height * this.m_scalingFactorY));
-                    var activeMonster = this.Monsters.FirstOrDefault((n) => n.GameParam.ObjectId == singlefrog.GameParam.ObjectId);
+                    var bounds18 = new Rectangle(singleMonster.GameParam.PositionX, singleMonster.GameParam.PositionY, (int)(singleMonster.GameParam.Image[0].Width * this.m_scalingFactorX), (int)(singleMonster.GameParam.Image[0].Height * this.m_scalingFactorY));
+                    var activeMonster = this.Monsters.FirstOrDefault((n) => n.GameParam.ObjectId == singleMonster.GameParam.ObjectId);
 
                     if (bounds2.Intersects(bounds18) && activeMonster.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
@@ -2338,7 +2335,7 @@ namespace LoveBirds
                         this.m_check = true;
                         this.Cannon.m_dragcomplete = false;
                         this.m_hit = true;
-                        if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != singlefrog.GameParam.ObjectId)
+                        if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != singleMonster.GameParam.ObjectId)
                         {
                             // A monster hit deactivates the bullet bird but leaves the monster
                             // active.
@@ -2374,7 +2371,7 @@ namespace LoveBirds
                 // code to check whether bullet bird hitting ballons or not
                 foreach (Ballon singleBallon in this.Ballons)
                 {
-                    var bounds20 = new Rectangle((int)(singleBallon.GameParam.PositionX), (int)(singleBallon.GameParam.PositionY), (int)(singleBallon.TextureRight.Width * this.m_scalingFactorX), (int)(singleBallon.TextureRight.Height * this.m_scalingFactorY));
+                    var bounds20 = new Rectangle(singleBallon.GameParam.PositionX, singleBallon.GameParam.PositionY, (int)(singleBallon.TextureRight.Width * this.m_scalingFactorX), (int)(singleBallon.TextureRight.Height * this.m_scalingFactorY));
 
                     var activeBallon = this.Ballons.FirstOrDefault((q) => q.GameParam.ObjectId == singleBallon.GameParam.ObjectId);
                     if (bounds2.Intersects(bounds20) && activeBallon.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)

@@ -50,8 +50,8 @@ namespace LoveBirds
         public double Rotation { get; set; }
         public float BirdRotationX { get; set; }
         public float BirdRotationY { get; set; }
-        public float BUllRotate { get; set; }
-        public float BUllRotate1 { get; set; }
+        public float BarrelEndY { get; set; }
+        public float BarrelEndX { get; set; }
         public float m_X { get; set; }
         public float m_Y { get; set; }
         public Texture2D[] Image { get; set; }
