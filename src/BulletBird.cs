@@ -37,8 +37,8 @@ namespace LoveBirds
 
         public int Count=1;
 
-       public BulletBird(ObjectParams m_ObjectParams)
-            : base(m_ObjectParams)
+       public BulletBird(ObjectParams objectParams)
+            : base(objectParams)
         {
         }
 

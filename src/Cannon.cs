@@ -37,8 +37,8 @@ namespace LoveBirds
         public bool m_dragcomplete;
         public bool m_draging;
         public bool m_drag;
-        public Cannon(ObjectParams m_ObjectParams)
-            : base(m_ObjectParams)
+        public Cannon(ObjectParams objectParams)
+            : base(objectParams)
         {
         }
 

@@ -360,27 +360,27 @@ namespace LoveBirds
             level--;
         }
 
-        private void HandleSuccessEvent(int m_currentlevel, int m_hitCount)
+        private void HandleSuccessEvent(int level, int hitCount)
         {
             SerializeData sd = new SerializeData();
             m_gameData = sd.LoadData();
-            if (m_hitCntDict.ContainsKey(m_currentlevel))
+            if (m_hitCntDict.ContainsKey(level))
             {
-                this.m_hitCount -= m_hitCntDict[m_currentlevel];
-                m_hitCntDict.Remove(m_currentlevel);
-                m_hitCntDict.Add(m_currentlevel,m_hitCount);
-                this.m_hitCount += m_hitCount;
+                this.m_hitCount -= m_hitCntDict[level];
+                m_hitCntDict.Remove(level);
+                m_hitCntDict.Add(level,hitCount);
+                this.m_hitCount += hitCount;
             }
             else
             {
-                m_hitCntDict.Add(m_currentlevel, m_hitCount);
-                this.m_hitCount += m_hitCount;
+                m_hitCntDict.Add(level, hitCount);
+                this.m_hitCount += hitCount;
             }
             m_levelSuccess = true;
-            m_level = new SuccessScreen(m_hitCount,m_hitCntDict);
+            m_level = new SuccessScreen(hitCount,m_hitCntDict);
             m_level.GameInfo = m_gameData;
             m_level.ContentBackUp = m_contentBackUp;
-            m_level.Initialize(m_spriteBatch, m_contentBackUp, m_graphics, m_scalingFactorX, m_scalingFactorY, m_currentlevel);
+            m_level.Initialize(m_spriteBatch, m_contentBackUp, m_graphics, m_scalingFactorX, m_scalingFactorY, level);
             m_level.EndLevelEvent += HandleEndLevel;
             m_level.StageLevelEvent += HandleStageLevelEvent;
             m_level.RetryEvent += HandleRetryEvent;

@@ -98,9 +98,9 @@ namespace LoveBirds
         {
             // The touch is treated as a fixed 60 by 60 pixel box at the touch point, with no
             // scaling. A touch up to 60 pixels left of or above the button still counts.
-            Rectangle m_getposition = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, 60, 60);
+            Rectangle touchRect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, TapWidth, TapWidth);
 
-            if (m_getposition.Intersects(m_retryRect))
+            if (touchRect.Intersects(m_retryRect))
             {
                 // The level number is passed on so the listener can restart the same level.
                 RaiseRetryEvent(m_levelNumber);

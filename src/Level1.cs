@@ -25,9 +25,9 @@ namespace LoveBirds
         /// <summary>
         /// m_cnt counts attempts at this level. Only a value of 1 shows the help page.
         /// </summary>
-        public Level1(int m_cnt)
+        public Level1(int attempt)
         {
-            this.m_cnt = m_cnt;
+            this.m_cnt = attempt;
         }
         /// <summary>
         /// Width and Height are scale factors that are passed straight on to the birds.
@@ -81,12 +81,12 @@ namespace LoveBirds
         public override void Update(GestureSample gesture)
         {
             base.Update(gesture);
-            Rectangle m_getBounds = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, 60, 60);
+            Rectangle touchRect = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, TapWidth, TapWidth);
 
             // On the first attempt, tapping OK hides the help page and enables dragging. On later
             // attempts dragging is enabled on the first update. A tap elsewhere on the first
             // attempt changes nothing.
-            if (m_getBounds.Intersects(m_okRect) && m_cnt == 1)
+            if (touchRect.Intersects(m_okRect) && m_cnt == 1)
             {
                 m_abtDraw = true;
                 m_firstleveldrag = true;

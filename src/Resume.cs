@@ -28,7 +28,7 @@ namespace LoveBirds
         {
             // A 60x60 area whose top-left corner is at the touch point counts as the touch, so it
             // can overlap a button it only grazes.
-            Rectangle positionrect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, 60, 60);
+            Rectangle positionrect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, TapWidth, TapWidth);
             // This check runs for every gesture type, not just taps, so a drag across a button
             // also starts a level.
             if (positionrect.Intersects(this.m_resumeRect))

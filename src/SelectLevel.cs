@@ -28,12 +28,11 @@ namespace LoveBirds
        /// summed here once, so m_starCnt does not follow later changes made to the dictionary by
        /// its owner.
        /// </summary>
-       public SelectLevel(int m_hitCount, Dictionary<int, int> m_hitCntDict)
+       public SelectLevel(int hitCount, Dictionary<int, int> hitCntDict)
         {
-            this.m_hitCount = m_hitCount;
-            this.levelSuccess =levelSuccess;
-            this.m_hitCntDict = m_hitCntDict;
-               foreach (var item in m_hitCntDict.Values)
+            this.m_hitCount = hitCount;
+            this.m_hitCntDict = hitCntDict;
+               foreach (var item in hitCntDict.Values)
             {
                    m_starCnt = m_starCnt + item;
             }
@@ -43,9 +42,9 @@ namespace LoveBirds
        /// This constructor leaves m_hitCntDict empty and m_starCnt at 0. Draw then shows no stars
        /// and sets no cleared flags, so only level 1 can be tapped.
        /// </summary>
-       public SelectLevel(int m_hitCount)
+       public SelectLevel(int hitCount)
        {
-           this.m_hitCount = m_hitCount;
+           this.m_hitCount = hitCount;
        }
 
        Texture2D m_iblock, m_hitCount3Star, m_hitCount4Star, m_hitCount5Star, m_lock2, m_lock3, m_lock4, m_lock5, m_lock6, m_lock7,
@@ -140,7 +139,7 @@ namespace LoveBirds
        public override void Update(GestureSample gestures)
        {
            // Width and height are in screen pixels and are not scaled, unlike the node rectangles.
-           Rectangle rect = new Rectangle((int)(gestures.Position.X), (int)(gestures.Position.Y),60,60);
+           Rectangle rect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, TapWidth, TapWidth);
            
                // Level 1 is always open and needs no cleared flag.
                if (rect.Intersects(m_level1Rect))

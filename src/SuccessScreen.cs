@@ -35,18 +35,18 @@ namespace LoveBirds
         /// This constructor leaves the dictionary null and the total at zero, so hit-based gates
         /// and game over never trigger.
         /// </summary>
-        public SuccessScreen(int m_hitCount)
+        public SuccessScreen(int hitCount)
         {
-            this.m_hitCount = m_hitCount;
+            this.m_hitCount = hitCount;
         }
 
-        public SuccessScreen(int m_hitCount, Dictionary<int, int> m_hitCntDict)
+        public SuccessScreen(int hitCount, Dictionary<int, int> hitCntDict)
         {
-            this.m_hitCount = m_hitCount;
-            this.m_hitCntDict = m_hitCntDict;
+            this.m_hitCount = hitCount;
+            this.m_hitCntDict = hitCntDict;
             // Throws if the dictionary is null. Total is the sum over all saved levels, e.g. {1:3,
             // 2:5} gives 8.
-            foreach (int value in m_hitCntDict.Values)
+            foreach (int value in hitCntDict.Values)
             {
                 m_totalHitCnt += value;
             }
@@ -241,7 +241,7 @@ namespace LoveBirds
         {
             // The tap becomes a 60x60 box at the touch point, so nearby buttons can both
             // intersect; the if/else order gives next-level priority, then home, then retry.
-            Rectangle gestureRect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, 60, 60);
+            Rectangle gestureRect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, TapWidth, TapWidth);
             if (gestureRect.Intersects(m_nextLevelRect))
             {
                 if (m_all)
