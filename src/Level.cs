@@ -677,9 +677,9 @@ namespace LoveBirds
         private bool hitball;
 
         /// <summary>
-        /// Represents whether the Current Bullet bird again Changed to Next bullet bird or not
+        /// Represents whether the current bullet bird hit an obstacle and is retired next
         /// </summary>
-        private bool m_check;
+        private bool m_obstacleHit;
 
         /// <summary>
         /// Represents bord hit frame
@@ -687,9 +687,9 @@ namespace LoveBirds
         private int m_birdHitFrame;
 
         /// <summary>
-        /// Represents Bird again changed status
+        /// Represents whether a shot has missed since the last match
         /// </summary>
-        private bool m_check1;
+        private bool m_missedSinceMatch;
 
         /// <summary>
         /// Represents acitve bird
@@ -716,7 +716,7 @@ namespace LoveBirds
         /// </summary>
         private int m_selectedframe1;
 
-        private bool m_Pos;
+        private bool m_aimed;
         #endregion
 
         #region PausedandSoundImage
@@ -737,9 +737,9 @@ namespace LoveBirds
         private Texture2D m_pausebotton;
 
         /// <summary>
-        /// Represents the pause
+        /// Represents whether the paused overlay has been drawn, so its buttons respond
         /// </summary>
-        private bool m_paused1;
+        private bool m_pauseMenuShown;
 
         /// <summary>
         /// Represents the Bird throw
@@ -747,9 +747,9 @@ namespace LoveBirds
         private bool m_birdRelease;
 
         /// <summary>
-        /// Represents the pausebutton
+        /// Represents whether the game runs unpaused, with the pause button shown
         /// </summary>
-        private bool m_paused2 = true;
+        private bool m_unpaused = true;
 
         /// <summary>
         /// Represents the bird posx
@@ -1695,7 +1695,7 @@ namespace LoveBirds
             }
 
             //update dragging
-            if (this.m_firstleveldrag && this.m_paused2)
+            if (this.m_firstleveldrag && this.m_unpaused)
             {
                 // Aiming only counts inside the play area: x between 0 and 800 and y between 50
                 // and 500 in layout units, for a free drag. Taps and other gestures never move the
@@ -1706,9 +1706,9 @@ namespace LoveBirds
                     this.Cannon.m_drag = false;
                     this.Cannon.m_locationVector.X = gesture.Position.X;
                     this.Cannon.m_locationVector.Y = gesture.Position.Y;
-                    // m_Pos records that a valid drag happened. Without it a later DragComplete
+                    // m_aimed records that a valid drag happened. Without it a later DragComplete
                     // does not fire a bird.
-                    this.m_Pos = true;
+                    this.m_aimed = true;
                     this.m_bullBird = true;
                     // Screen y grows downward, so a touch above the pivot gives a positive angle.
                     // For example, with the pivot at (115, 345) and a touch at y 245, atan2(100,
@@ -1720,13 +1720,13 @@ namespace LoveBirds
                 }
             }
 
-            // Fires only after a drag inside the play area. m_Pos is cleared right away, so one
+            // Fires only after a drag inside the play area. m_aimed is cleared right away, so one
             // release gives one shot.
-            if (gesture.GestureType == GestureType.DragComplete && m_Pos)
+            if (gesture.GestureType == GestureType.DragComplete && m_aimed)
             {
                 this.Cannon.ReferenceObject.DragComplete = true;
                 this.Cannon.m_dragcomplete = true;
-                this.m_Pos = false;
+                this.m_aimed = false;
                 this.Cannon.m_draging = false;
                 this.Cannon.freecount--;
                 this.m_bullBird = false;
@@ -1791,17 +1791,17 @@ namespace LoveBirds
             if (touchRect.Intersects(this.m_pauseRect))
             {
                 this.m_paused = true;
-                this.m_paused2 = false;
+                this.m_unpaused = false;
             }
-            // m_paused1 is set by Draw once the overlay is shown, so the overlay buttons respond
-            // only after at least one paused frame has been drawn; resuming clears it again.
-            if (this.m_paused1)
+            // m_pauseMenuShown is set by Draw once the overlay is shown, so the overlay buttons
+            // respond only after at least one paused frame has been drawn; resuming clears it.
+            if (this.m_pauseMenuShown)
             {
                 if (touchRect.Intersects(this.m_unPauseRect))
                 {
                     this.m_paused = false;
-                    this.m_paused1 = false;
-                    this.m_paused2 = true;
+                    this.m_pauseMenuShown = false;
+                    this.m_unpaused = true;
                 }
                 if (touchRect.Intersects(this.m_levelRect))
                 {
@@ -2072,7 +2072,7 @@ namespace LoveBirds
                 }
 
                 // Draw Play Pause Buttons
-                if (this.m_paused2)
+                if (this.m_unpaused)
                 {
                     SpriteBatch.Draw(this.m_pausebotton, new Rectangle { X = (int)(750 * this.m_scalingFactorX), Y = (int)(10 * this.m_scalingFactorY), Width = (int)(this.m_pausebotton.Width * this.m_scalingFactorX), Height = (int)(this.m_pausebotton.Height * this.m_scalingFactorY) }, Color.White);
                 }
@@ -2081,7 +2081,7 @@ namespace LoveBirds
                 if (this.m_paused)
                 {
                     SpriteBatch.Draw(this.m_ipaused, new Rectangle { X = 0, Y = 0, Width = (int)(this.m_ipaused.Width * this.m_scalingFactorX), Height = (int)(this.m_ipaused.Height * this.m_scalingFactorY) }, Color.White);
-                    this.m_paused1 = true;
+                    this.m_pauseMenuShown = true;
                 }
 
                 // The success countdown starts at 1 when a win is set and reaches 50, about 49
@@ -2179,10 +2179,10 @@ namespace LoveBirds
                             }           
                             // After a miss, the hit count threshold jumps ahead to the shot count
                             // threshold, so space levels reveal the next bird.
-                            if (m_check1)
+                            if (m_missedSinceMatch)
                             {
                                 this.m_activeBirdnum = this.m_nextCmngBird;
-                                this.m_check1 = false;
+                                this.m_missedSinceMatch = false;
                             }
                             this.m_activeBirdnum++;                                                      
                             this.m_nextCmngBird = this.m_activeBirdnum;
@@ -2194,7 +2194,7 @@ namespace LoveBirds
                             this.m_sparkVector.Y = this.m_reverse.Y = this.m_currentBulletBird.GameParam.PositionY;
                             this.m_wingVector.X = bird.GameParam.m_X;
                             this.m_wingVector.Y = bird.GameParam.m_Y;
-                            this.m_check1 = true;
+                            this.m_missedSinceMatch = true;
                             this.m_birdHitFrame++;
                             this.wings = true;
                             this.Fly();
@@ -2226,20 +2226,20 @@ namespace LoveBirds
 
                 // Code to check whether object missing the screens or not
                 if (((this.m_currentBulletBird.GameParam.PositionX > 760 * this.m_scalingFactorX || this.m_currentBulletBird.GameParam.PositionY > 450 * this.m_scalingFactorY) ||
-                    (this.m_currentBulletBird.GameParam.PositionX > 350 * this.m_scalingFactorX && this.m_currentBulletBird.GameParam.PositionY < 0 * this.m_scalingFactorY)) && this.m_birdRelease == true || this.m_check == true)
+                    (this.m_currentBulletBird.GameParam.PositionX > 350 * this.m_scalingFactorX && this.m_currentBulletBird.GameParam.PositionY < 0 * this.m_scalingFactorY)) && this.m_birdRelease == true || this.m_obstacleHit == true)
                 {
                     this.Cannon.m_drag = true;
                     this.m_currentBulletBird.GameParam.IsObjectActive = false;
-                    // m_check is raised by the obstacle hits below. The next call then retires the
-                    // shot here and moves the shot count threshold on.
-                    this.m_check = false;
+                    // m_obstacleHit is raised by the obstacle hits below. The next call then retires
+                    // the shot here and moves the shot count threshold on.
+                    this.m_obstacleHit = false;
                     if (this.CurrentBulletBirdsCount == 0 && this.m_hitCount > 2)
                     {
                         this.m_freezeCount++;
                         this.m_enablelevelfree = true;
                     }
                     this.m_nextCmngBird++;
-                    this.m_check1 = true;
+                    this.m_missedSinceMatch = true;
                     this.m_birdRelease = false;
                     this.m_birdHitFrame++;
                 }
@@ -2258,7 +2258,7 @@ namespace LoveBirds
                     if (bounds2.Intersects(bounds4) && activeBoxBack.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
                         this.Cannon.m_drag = true;
-                        this.m_check = true;
+                        this.m_obstacleHit = true;
                         this.m_hit = true;
                         this.Cannon.m_dragcomplete = false;
 
@@ -2285,7 +2285,7 @@ namespace LoveBirds
                     if (bounds2.Intersects(bounds6) && activeBox.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
                         this.Cannon.m_drag = true;
-                        this.m_check = true;
+                        this.m_obstacleHit = true;
                         this.m_hit = true;
                         this.Cannon.m_dragcomplete = false;
                         if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != box.GameParam.ObjectId)
@@ -2309,7 +2309,7 @@ namespace LoveBirds
                     if (bounds2.Intersects(bounds8) && activeFruit.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
                         // Hitting a fruit does not set Cannon.m_drag, unlike the other obstacles.
-                        this.m_check = true;
+                        this.m_obstacleHit = true;
                         this.m_hit = true;
                         this.Cannon.m_dragcomplete = false;
                         if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != fr.GameParam.ObjectId)
@@ -2332,7 +2332,7 @@ namespace LoveBirds
                     if (bounds2.Intersects(bounds18) && activeMonster.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
                         this.Cannon.m_drag = true;
-                        this.m_check = true;
+                        this.m_obstacleHit = true;
                         this.Cannon.m_dragcomplete = false;
                         this.m_hit = true;
                         if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != singleMonster.GameParam.ObjectId)
@@ -2357,7 +2357,7 @@ namespace LoveBirds
                     if (bounds2.Intersects(singlefrog.m_frogRect) && activeFrog.GameParam.IsObjectActive && this.m_currentBulletBird.GameParam.IsObjectActive)
                     {
                         this.Cannon.m_drag = true;
-                        this.m_check = true;
+                        this.m_obstacleHit = true;
                         this.Cannon.m_dragcomplete = false;
                         this.m_hit = true;
                         if (this.m_hit && this.m_currentBulletBird.GameParam.ObjectId != singlefrog.GameParam.ObjectId)
@@ -2383,7 +2383,7 @@ namespace LoveBirds
                         {
                             // The balloon pops and its blast image is loaded for its colour. Any
                             // other colour keeps the previous blast image.
-                            this.m_check = true;
+                            this.m_obstacleHit = true;
                             this.m_reverse.X = singleBallon.GameParam.PositionX;
                             this.m_reverse.Y = singleBallon.GameParam.PositionY;
                             this.m_ballonVector.X = (this.m_wingVector.X = singleBallon.GameParam.PositionX);

@@ -16,7 +16,7 @@ namespace LoveBirds
 
         private Texture2D m_aboutPage;
         private Rectangle m_okRect;
-        private bool m_abtDraw;
+        private bool m_aboutClosed;
 
         #endregion
 
@@ -88,7 +88,7 @@ namespace LoveBirds
             // attempt changes nothing.
             if (touchRect.Intersects(m_okRect) && m_cnt == 1)
             {
-                m_abtDraw = true;
+                m_aboutClosed = true;
                 m_firstleveldrag = true;
             }
             else if (m_cnt>1)
@@ -104,7 +104,7 @@ namespace LoveBirds
         {
            // The help page is drawn after the level, so it covers the level until it is dismissed.
            base.Draw(spriteBatch);
-            if (!m_abtDraw && m_cnt == 1)
+            if (!m_aboutClosed && m_cnt == 1)
             {
                 spriteBatch.Draw(m_aboutPage, new Rectangle((int)(0 * m_scalingFactorX), (int)(0 * m_scalingFactorY), (int)(m_aboutPage.Width * m_scalingFactorX), (int)(m_aboutPage.Height * m_scalingFactorY)), Color.White);
 

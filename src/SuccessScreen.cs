@@ -20,8 +20,8 @@ namespace LoveBirds
 
         private Dictionary<int, int> m_hitCntDict;
         private int m_totalHitCnt;
-        private bool m_stop;
-        private bool m_stop1;
+        private bool m_showLock21;
+        private bool m_showLock42;
         private Rectangle m_nextLevelRect;
         private Rectangle m_homeRect;
         private Rectangle m_retryRect;
@@ -29,7 +29,7 @@ namespace LoveBirds
         private Texture2D m_text21;
         private Texture2D m_gameOver;
         private bool m_gameoverevent;
-        private bool m_all;
+        private bool m_navigationEnabled;
 
         /// <summary>
         /// This constructor leaves the dictionary null and the total at zero, so hit-based gates
@@ -73,7 +73,7 @@ namespace LoveBirds
             m_retryRect = new Rectangle((int)(375 * m_scalingFactorX), (int)(260 * m_scalingFactorY),
             (int)(100 * m_scalingFactorX), (int)(70 * m_scalingFactorY));
             // Navigation stays enabled until the game-over overlay clears this flag in Draw.
-            m_all = true;
+            m_navigationEnabled = true;
 
             // Levels outside 1 to 15 leave the number texture null, and Draw would then fail on
             // it.
@@ -192,7 +192,7 @@ namespace LoveBirds
             }
 
             // Lock overlay for level 6 when total hits are at most 21.
-            if (m_stop == true)
+            if (m_showLock21 == true)
             {
                 SpriteBatch.Draw(m_istop, new Rectangle(
                 0,
@@ -205,7 +205,7 @@ namespace LoveBirds
                 Color.White);
             }
             // Lock overlay for level 12 when total hits are at most 42.
-            if (m_stop1 == true)
+            if (m_showLock42 == true)
             {
                 SpriteBatch.Draw(m_istop, new Rectangle(
                 0,
@@ -219,8 +219,8 @@ namespace LoveBirds
             // A total above 42 hides both overlays; from 22 to 42 the level 12 message stays.
             if (m_totalHitCnt > 42)
             {
-                m_stop1 = false;
-                m_stop = false;
+                m_showLock42 = false;
+                m_showLock21 = false;
             }
             // Checked every frame; at 75 or more the game-over image covers the screen and only
             // retry stays active, now leading to the level screen.
@@ -233,7 +233,7 @@ namespace LoveBirds
                       (int)(m_background.Height * m_scalingFactorY)),
              Color.White);
                 m_gameoverevent = true;
-                m_all = false;
+                m_navigationEnabled = false;
             }
         }
 
@@ -244,7 +244,7 @@ namespace LoveBirds
             Rectangle gestureRect = new Rectangle((int)gestures.Position.X, (int)gestures.Position.Y, TapWidth, TapWidth);
             if (gestureRect.Intersects(m_nextLevelRect))
             {
-                if (m_all)
+                if (m_navigationEnabled)
                 {
                     // Levels 1 to 5 always advance.
                     if (m_levelNumber <= 5)
@@ -263,7 +263,7 @@ namespace LoveBirds
                             }
                             else
                             {
-                                m_stop = true;
+                                m_showLock21 = true;
                             }
                         }
                         else if (m_levelNumber == 12)
@@ -275,7 +275,7 @@ namespace LoveBirds
                             }
                             else
                             {
-                                m_stop1 = true;
+                                m_showLock42 = true;
                             }
                         }
                         else if (m_levelNumber == 15)
@@ -293,7 +293,7 @@ namespace LoveBirds
             }
             else if (gestureRect.Intersects(m_homeRect))
             {
-                if (m_all)
+                if (m_navigationEnabled)
                 {
                     RaiseLevelEvent(m_levelNumber);
                 }

@@ -90,7 +90,7 @@ namespace LoveBirds.Tests
                 screen.Draw(sprite);
                 sprite.End();
                 Assert.Equal(opens ? new[] { 12 } : new int[0], next);
-                Assert.Equal(!opens, Session.Get<bool>(screen, "m_stop1"));
+                Assert.Equal(!opens, Session.Get<bool>(screen, "m_showLock42"));
             }
         }
 
