@@ -47,8 +47,8 @@ namespace LoveBirds
             m_screenWidth = Window.ClientBounds.Width;
             m_screenHeight = Window.ClientBounds.Height;
   
-            m_scalingFactorX = m_screenWidth / (float)ReferenceWidth;
-            m_scalingFactorY = m_screenHeight / (float)ReferenceHeight;
+            m_scalingFactorX = m_screenWidth / ReferenceWidth;
+            m_scalingFactorY = m_screenHeight / ReferenceHeight;
             
             TargetElapsedTime = TimeSpan.FromTicks(166666);//60 Fps
             InactiveSleepTime = TimeSpan.FromSeconds(1);

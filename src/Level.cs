@@ -1841,9 +1841,6 @@ namespace LoveBirds
                 }
             }
 
-            Random random1;
-            Random random;
-
             if (this.m_status == GameStatus.Running)
             {
                 //play arrow
@@ -1852,8 +1849,7 @@ namespace LoveBirds
                 // two-entry arrays.
                 if (this.m_frames % 10 == 0)
                 {
-                    random1 = new Random();
-                    this.m_selectedframe = random1.Next(0, 2);
+                    this.m_selectedframe = new Random().Next(0, 2);
                 }
 
                 SpriteBatch.Draw(this.m_background, new Rectangle { X = 0, Y = 0, Width = (int)(this.m_background.Width * this.m_scalingFactorX), Height = (int)(this.m_background.Height * this.m_scalingFactorY) }, Color.White);
@@ -1984,8 +1980,7 @@ namespace LoveBirds
                     // love images.
                     if (this.m_frames1 % 20 == 0)
                     {
-                        random = new Random();
-                        this.m_selectedframe1 = random.Next(0, 5);
+                        this.m_selectedframe1 = new Random().Next(0, 5);
                     }
 
                     switch (this.m_birdType)

@@ -33,8 +33,7 @@ namespace LoveBirds
                 var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify);
                 var filepath = Path.Combine(folderPath, "LoveBirds.xml");
                 var deserializer = new SharpSerializer();
-                var data = (GameData)deserializer.Deserialize(filepath);
-                return data;
+                return (GameData)deserializer.Deserialize(filepath);
             }
             catch (Exception)
             {
