@@ -49,8 +49,8 @@ namespace LoveBirds
 
        Texture2D m_iblock, m_hitCount3Star, m_hitCount4Star, m_hitCount5Star, m_lock2, m_lock3, m_lock4, m_lock5, m_lock6, m_lock7,
            m_lock8, m_lock9, m_lock10, m_lock11, m_lock12, m_lock13, m_lock14, m_lock15;
-       Rectangle m_vector1, m_vector2, m_vector3, m_vector4, m_vector5, m_vector6, m_vector7, m_vector8, m_vector9, m_vector10,
-           m_vector11, m_vector12, m_vector13, m_vector14, m_vector15;       
+       Rectangle m_starRect1, m_starRect2, m_starRect3, m_starRect4, m_starRect5, m_starRect6, m_starRect7, m_starRect8, m_starRect9, m_starRect10,
+           m_starRect11, m_starRect12, m_starRect13, m_starRect14, m_starRect15;       
        bool m_suceeslevel1,m_suceeslevel2, m_suceeslevel3, m_suceeslevel4, m_suceeslevel5, m_suceeslevel6,m_suceeslevel7,
            m_suceeslevel8,m_suceeslevel9,m_suceeslevel10,m_suceeslevel11,m_suceeslevel12,m_suceeslevel13,m_suceeslevel14,m_block;
        Rectangle m_level1Rect, m_level2Rect, m_level3Rect, m_level4Rect, m_level5Rect, m_level6Rect, m_level7Rect, m_level8Rect,
@@ -94,21 +94,21 @@ namespace LoveBirds
 
             // All star rectangles take their size from the 3-star texture, so the 4-star and
             // 5-star images are stretched to that size.
-            m_vector1 = new Rectangle((int)(151* m_scalingFactorX), (int)(293 *m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector2 = new Rectangle((int)(168 * m_scalingFactorX), (int)(168 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector3 = new Rectangle((int)(228 * m_scalingFactorX), (int)(75 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector4 = new Rectangle((int)(340 * m_scalingFactorX), (int)(0 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector5 = new Rectangle((int)(487 * m_scalingFactorX), (int)(5 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector6 = new Rectangle((int)(592 * m_scalingFactorX), (int)(20 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector7 = new Rectangle((int)(643 * m_scalingFactorX), (int)(115 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector8 = new Rectangle((int)(605 * m_scalingFactorX), (int)(236 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector9 = new Rectangle((int)(500 * m_scalingFactorX), (int)(307 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector10 = new Rectangle((int)(363 * m_scalingFactorX), (int)(300 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector11 = new Rectangle((int)(312 * m_scalingFactorX), (int)(189 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector12 = new Rectangle((int)(387 * m_scalingFactorX), (int)(102 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector13 = new Rectangle((int)(512 * m_scalingFactorX), (int)(109 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector14 = new Rectangle((int)(502 * m_scalingFactorX), (int)(220 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
-            m_vector15 = new Rectangle((int)(422 * m_scalingFactorX), (int)(205 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect1 = new Rectangle((int)(151* m_scalingFactorX), (int)(293 *m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect2 = new Rectangle((int)(168 * m_scalingFactorX), (int)(168 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect3 = new Rectangle((int)(228 * m_scalingFactorX), (int)(75 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect4 = new Rectangle((int)(340 * m_scalingFactorX), (int)(0 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect5 = new Rectangle((int)(487 * m_scalingFactorX), (int)(5 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect6 = new Rectangle((int)(592 * m_scalingFactorX), (int)(20 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect7 = new Rectangle((int)(643 * m_scalingFactorX), (int)(115 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect8 = new Rectangle((int)(605 * m_scalingFactorX), (int)(236 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect9 = new Rectangle((int)(500 * m_scalingFactorX), (int)(307 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect10 = new Rectangle((int)(363 * m_scalingFactorX), (int)(300 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect11 = new Rectangle((int)(312 * m_scalingFactorX), (int)(189 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect12 = new Rectangle((int)(387 * m_scalingFactorX), (int)(102 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect13 = new Rectangle((int)(512 * m_scalingFactorX), (int)(109 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect14 = new Rectangle((int)(502 * m_scalingFactorX), (int)(220 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
+            m_starRect15 = new Rectangle((int)(422 * m_scalingFactorX), (int)(205 * m_scalingFactorY), (int)(m_hitCount3Star.Width * m_scalingFactorX), (int)(m_hitCount3Star.Height * m_scalingFactorY));
 
             // Tap areas are 50x70 design pixels, except level 15's, which is 120 tall. These
             // rectangles are separate from the drawn overlays, so moving a node means changing
@@ -323,16 +323,16 @@ namespace LoveBirds
                     // through to m_hitCount5Star. Either way the level is marked cleared.
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector1, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect1, Color.White);
                         
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector1, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect1, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector1, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect1, Color.White);
                     }
                     m_suceeslevel1 = true;
                 }
@@ -342,15 +342,15 @@ namespace LoveBirds
                     // marked cleared.
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector2, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect2, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector2, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect2, Color.White);
                     }
                     else if (item == 5)
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector2, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect2, Color.White);
                     }
                     m_suceeslevel2 = true;
                 }
@@ -358,15 +358,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector3, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect3, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector3, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect3, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector3, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect3, Color.White);
                     }
                     m_suceeslevel3 = true;
                 }
@@ -374,15 +374,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector4, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect4, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector4, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect4, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector4, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect4, Color.White);
                     }
                     m_suceeslevel4 = true;
                 }
@@ -390,15 +390,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector5, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect5, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector5, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect5, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector5, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect5, Color.White);
                     }
                     m_suceeslevel5 = true;
                 }
@@ -406,15 +406,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector6, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect6, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector6, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect6, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector6, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect6, Color.White);
                     }
                     m_suceeslevel6 = true;
                 }
@@ -422,15 +422,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector7, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect7, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector7, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect7, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector7, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect7, Color.White);
                     }
                     m_suceeslevel7 = true;
                 }
@@ -438,15 +438,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector8, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect8, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector8, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect8, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector8, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect8, Color.White);
                     }
                     m_suceeslevel8 = true;
                 }
@@ -454,15 +454,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector9, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect9, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector9, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect9, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector9, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect9, Color.White);
                     }
                     m_suceeslevel9 = true;
                 }
@@ -470,15 +470,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector10, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect10, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector10, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect10, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector10, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect10, Color.White);
                     }
                     m_suceeslevel10 = true;
                 }
@@ -486,15 +486,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector11, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect11, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector11, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect11, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector11, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect11, Color.White);
                     }
                     m_suceeslevel11 = true;
                 }
@@ -502,15 +502,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector12, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect12, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector12, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect12, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector12, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect12, Color.White);
                     }
                     m_suceeslevel12 = true;
                 }
@@ -518,15 +518,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector13, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect13, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector13, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect13, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector13, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect13, Color.White);
                     }
                     m_suceeslevel13 = true;
                 }
@@ -534,15 +534,15 @@ namespace LoveBirds
                 {                   
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector14, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect14, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector14, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect14, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector14, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect14, Color.White);
                     }
                     m_suceeslevel14 = true;
                 }
@@ -551,15 +551,15 @@ namespace LoveBirds
                 {
                     if (item == 3)
                     {
-                        SpriteBatch.Draw(m_hitCount3Star, m_vector15, Color.White);
+                        SpriteBatch.Draw(m_hitCount3Star, m_starRect15, Color.White);
                     }
                     else if (item == 4)
                     {
-                        SpriteBatch.Draw(m_hitCount4Star, m_vector15, Color.White);
+                        SpriteBatch.Draw(m_hitCount4Star, m_starRect15, Color.White);
                     }
                     else
                     {
-                        SpriteBatch.Draw(m_hitCount5Star, m_vector15, Color.White);
+                        SpriteBatch.Draw(m_hitCount5Star, m_starRect15, Color.White);
                     }
                 }
                 // The index advances after all node checks so that each value is matched to

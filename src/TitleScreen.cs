@@ -16,10 +16,10 @@ namespace LoveBirds
         private bool m_soundStatus = true;
         private Texture2D m_smalllove;
         private Texture2D m_smalllove1;
-        private Rectangle m_vectorlv;
-        private Rectangle m_vectorlv1;
-        private Rectangle m_vectorlv2;
-        private Rectangle m_vectorlv3;
+        private Rectangle m_heartRect;
+        private Rectangle m_heartRect1;
+        private Rectangle m_heartRect2;
+        private Rectangle m_heartRect3;
         /// <summary>
         /// Layout values are in base-resolution units and scaled by the screen factors in
         /// Initialize.
@@ -40,13 +40,13 @@ namespace LoveBirds
             this.m_soundOff = content.LoadTexture("Content/Images/soff");
             this.m_smalllove = content.LoadTexture("Content/Love/lo");
             this.m_smalllove1 = content.LoadTexture("Content/Love/lo1");
-            this.m_vectorlv = new Rectangle((int)(570 * m_scalingFactorX), (int)(200 * m_scalingFactorY),
+            this.m_heartRect = new Rectangle((int)(570 * m_scalingFactorX), (int)(200 * m_scalingFactorY),
                 (int)(m_smalllove.Width * m_scalingFactorX), (int)(m_smalllove.Height * m_scalingFactorY));
-            this.m_vectorlv1 = new Rectangle((int)(570 * m_scalingFactorX), (int)(220 * m_scalingFactorY),
+            this.m_heartRect1 = new Rectangle((int)(570 * m_scalingFactorX), (int)(220 * m_scalingFactorY),
                 (int)(m_smalllove1.Width * m_scalingFactorX), (int)(m_smalllove1.Height * m_scalingFactorY));
-            this.m_vectorlv2 = new Rectangle((int)(270 * m_scalingFactorX), (int)(70 * m_scalingFactorY),
+            this.m_heartRect2 = new Rectangle((int)(270 * m_scalingFactorX), (int)(70 * m_scalingFactorY),
                 (int)(m_smalllove.Width * m_scalingFactorX), (int)(m_smalllove.Height * m_scalingFactorY));
-            this.m_vectorlv3 = new Rectangle((int)(270 * m_scalingFactorX), (int)(80 * m_scalingFactorY),
+            this.m_heartRect3 = new Rectangle((int)(270 * m_scalingFactorX), (int)(80 * m_scalingFactorY),
                 (int)(m_smalllove1.Width * m_scalingFactorX), (int)(m_smalllove1.Height * m_scalingFactorY));
             m_playRect = new Rectangle((int)(PlayPosX * m_scalingFactorX), (int)(PlayPosY * m_scalingFactorY),
               (int)(PlayWidth * m_scalingFactorX), (int)(PlayWidth * m_scalingFactorY));
@@ -191,26 +191,26 @@ namespace LoveBirds
             {
                 b.MoveObject(SpriteBatch);
             }
-            spriteBatch.Draw(m_smalllove, m_vectorlv, Color.White);
-            spriteBatch.Draw(m_smalllove1, m_vectorlv1, Color.White);
-            spriteBatch.Draw(m_smalllove, m_vectorlv2, Color.White);
-            spriteBatch.Draw(m_smalllove1, m_vectorlv3, Color.White);
+            spriteBatch.Draw(m_smalllove, m_heartRect, Color.White);
+            spriteBatch.Draw(m_smalllove1, m_heartRect1, Color.White);
+            spriteBatch.Draw(m_smalllove, m_heartRect2, Color.White);
+            spriteBatch.Draw(m_smalllove1, m_heartRect3, Color.White);
             // Hearts rise 2 or 1 pixels per frame, so speed depends on frame rate.
-            m_vectorlv.Y -= 2;
-            m_vectorlv1.Y -= 1;
-            m_vectorlv2.Y -= 2;
-            m_vectorlv3.Y -= 1;
+            m_heartRect.Y -= 2;
+            m_heartRect1.Y -= 1;
+            m_heartRect2.Y -= 2;
+            m_heartRect3.Y -= 1;
             // Only the faster sprite of each pair is tested; both reset together, so the slower
             // one never reaches the top.
-            if (m_vectorlv.Y <= 0)
+            if (m_heartRect.Y <= 0)
             {
-                m_vectorlv.Y = (int)(220 * m_scalingFactorY);
-                m_vectorlv1.Y = (int)(220 * m_scalingFactorY);
+                m_heartRect.Y = (int)(220 * m_scalingFactorY);
+                m_heartRect1.Y = (int)(220 * m_scalingFactorY);
             }
-            if (m_vectorlv2.Y <= 0)
+            if (m_heartRect2.Y <= 0)
             {
-                m_vectorlv2.Y = (int)(80 * m_scalingFactorY);
-                m_vectorlv3.Y = (int)(80 * m_scalingFactorY);
+                m_heartRect2.Y = (int)(80 * m_scalingFactorY);
+                m_heartRect3.Y = (int)(80 * m_scalingFactorY);
             }
         }
     }
