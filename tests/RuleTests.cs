@@ -62,7 +62,7 @@ namespace LoveBirds.Tests
                 }
                 SelectLevel map = new SelectLevel(0, hitCounts);
                 SpriteBatch sprite = Session.Get<SpriteBatch>(session.Game, "m_spriteBatch");
-                map.Initialize(sprite, Session.Get<ContentBackup>(session.Game, "m_contentBackUp"), Session.Get<GraphicsDeviceManager>(session.Game, "m_graphics"), 1, 1, 0);
+                session.Initialize(map, 1, 1, 0);
                 List<int> started = new List<int>();
                 map.EndLevelEvent += (index) => started.Add(index + 1);
                 sprite.Begin();
@@ -82,7 +82,7 @@ namespace LoveBirds.Tests
             {
                 SpriteBatch sprite = Session.Get<SpriteBatch>(session.Game, "m_spriteBatch");
                 SuccessScreen screen = new SuccessScreen(3, new Dictionary<int, int> { { 1, stars } });
-                screen.Initialize(sprite, Session.Get<ContentBackup>(session.Game, "m_contentBackUp"), Session.Get<GraphicsDeviceManager>(session.Game, "m_graphics"), 1, 1, 12);
+                session.Initialize(screen, 1, 1, 12);
                 List<int> next = new List<int>();
                 screen.EndLevelEvent += next.Add;
                 screen.Update(new GestureSample(GestureType.Tap, TimeSpan.Zero, new Vector2(520, 280), Vector2.Zero, Vector2.Zero, Vector2.Zero));
@@ -140,7 +140,7 @@ namespace LoveBirds.Tests
             using (Session session = new Session())
             {
                 Level15 level = new Level15();
-                level.Initialize(Session.Get<SpriteBatch>(session.Game, "m_spriteBatch"), Session.Get<ContentBackup>(session.Game, "m_contentBackUp"), Session.Get<GraphicsDeviceManager>(session.Game, "m_graphics"), 1, 0.5f, 15);
+                session.Initialize(level, 1, 0.5f, 15);
                 Assert.Equal(0.5f, level.Cannon.m_scalingFactorY);
                 Assert.Equal(150, level.Monsters[0].GameParam.PositionY);
             }

@@ -45,6 +45,15 @@ namespace LoveBirds.Tests
         }
 
         /// <summary>
+        /// Initializes a screen with the game's own sprite batch, content and graphics, as Core
+        /// does.
+        /// </summary>
+        public void Initialize(ILevel screen, float scaleX, float scaleY, int level)
+        {
+            screen.Initialize(Get<SpriteBatch>(Game, "m_spriteBatch"), Get<ContentBackup>(Game, "m_contentBackUp"), Get<GraphicsDeviceManager>(Game, "m_graphics"), scaleX, scaleY, level);
+        }
+
+        /// <summary>
         /// Reads a private field of the object or of one of its base classes.
         /// </summary>
         public static T Get<T>(object target, string field)
